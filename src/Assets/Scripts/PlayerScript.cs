@@ -59,7 +59,7 @@ public class PlayerScript : MonoBehaviour {
 
         for (int i = 1; i <= subdivisions; i++)
         {
-            float t = (float)i / (float)subdivisions;
+            float t = (float)i / subdivisions;
             Vector3 pos = Vector3.Lerp(lastPos, start2, t);
             Vector3 dir = Vector3.Slerp(lastDir, distance2, t);
 
