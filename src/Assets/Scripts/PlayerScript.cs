@@ -26,9 +26,8 @@ public class PlayerScript : MonoBehaviour {
 
         foreach (SpriteRenderer t in targets)
         {
-            Transform target = t.transform;
             Vector3 start = Camera.main.transform.position;
-            Vector3 end = target.transform.position;
+            Vector3 end = t.transform.position;
             Vector3 distance = (end - start).normalized * 30f;
 
             if (Physics.Raycast(start, distance, out RaycastHit hit))
@@ -51,10 +50,8 @@ public class PlayerScript : MonoBehaviour {
             }
         }
 
-        SpriteRenderer current = cursor;
-        Transform target2 = current.transform;
         Vector3 start2 = Camera.main.transform.position;
-        Vector3 end2 = target2.transform.position;
+        Vector3 end2 = cursor.transform.position;
         Vector3 distance2 = (end2 - start2).normalized * 30f;
 
         for (int i = 1; i <= subdivisions; i++)
@@ -71,7 +68,7 @@ public class PlayerScript : MonoBehaviour {
                     hit2.collider.name = "FUCKSHIT";
                     Application.LoadLevel(Application.loadedLevel);
 
-                    current.color = Color.red;
+                    cursor.color = Color.red;
                     return;
                 }
                 else if (hit2.collider.tag == "green")
@@ -79,7 +76,7 @@ public class PlayerScript : MonoBehaviour {
                     Debug.Log(hit2.collider.name);
                     Application.LoadLevel(Application.loadedLevel + 1);
 
-                    current.color = Color.green;
+                    cursor.color = Color.green;
                     return;
                 }
             }
